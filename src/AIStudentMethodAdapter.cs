@@ -7,10 +7,8 @@ using agora_gaming_rtc;
 using BestHTTP.WebSocket;
 using Client.NativePlugin;
 using ILRuntime.Runtime.Enviorment;
-using Ookii.Dialogs;
 using System.IO.Compression;
 using System.Collections.Generic;
-using ILRuntime.Mono.Cecil.Cil;
 
 
 /// <summary>

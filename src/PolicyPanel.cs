@@ -5,6 +5,7 @@ using UnityEngine;
 using UnityEngine.Networking;
 using UnityEngine.UI;
 public class PolicyPanel : BaseLancherUI {
+    [SerializeField]
     private string baseUrl = @"https://appd.example/unityresource_online/AIStudent/policy/";
     public Text mContentText;
     public enum Type

@@ -11,6 +11,14 @@ namespace ILRuntime.Runtime.Generated
         /// </summary>
         public static void Initialize(ILRuntime.Runtime.Enviorment.AppDomain app)
         {
+            DentedPixel_LTEditor_LeanTweenVisual_Binding.Register(app);
+            agora_gaming_rtc_VideoSurface_Binding.Register(app);
+            agora_gaming_rtc_RemoteVideoStats_Binding.Register(app);
+            agora_gaming_rtc_RemoteAudioStats_Binding.Register(app);
+            ali_unity_rtc_AliRTCAuthInfo_Binding.Register(app);
+            // The bindings below are generated from the hotfix assembly, which is not in this repository,
+            // so their classes are not here either; define HOTFIX_BINDINGS once they are generated.
+#if HOTFIX_BINDINGS
             System_String_Binding.Register(app);
             PathUtils_Binding.Register(app);
             UnityEngine_Transform_Binding.Register(app);
@@ -73,7 +81,6 @@ namespace ILRuntime.Runtime.Generated
             LeanTween_Binding.Register(app);
             UnityEngine_Color_Binding.Register(app);
             UnityEngine_UI_Graphic_Binding.Register(app);
-            DentedPixel_LTEditor_LeanTweenVisual_Binding.Register(app);
             UnityEngine_UI_CanvasScaler_Binding.Register(app);
             Tools_Binding.Register(app);
             System_UInt64_Binding.Register(app);
@@ -270,9 +277,6 @@ namespace ILRuntime.Runtime.Generated
             UnityEngine_AnimationCurve_Binding.Register(app);
             agora_gaming_rtc_IRtcEngine_Binding.Register(app);
             System_UInt32_Binding.Register(app);
-            agora_gaming_rtc_VideoSurface_Binding.Register(app);
-            agora_gaming_rtc_RemoteVideoStats_Binding.Register(app);
-            agora_gaming_rtc_RemoteAudioStats_Binding.Register(app);
             RenderHeads_Media_AVProVideo_MediaPlayer_Binding.Register(app);
             RenderHeads_Media_AVProVideo_IMediaControl_Binding.Register(app);
             RenderHeads_Media_AVProVideo_IMediaInfo_Binding.Register(app);
@@ -389,10 +393,10 @@ namespace ILRuntime.Runtime.Generated
             System_Threading_Thread_Binding.Register(app);
             System_Threading_WaitHandle_Binding.Register(app);
             ali_unity_rtc_IAliRtcEngine_Binding.Register(app);
-            ali_unity_rtc_AliRTCAuthInfo_Binding.Register(app);
             VideoDisplaySurface_Binding.Register(app);
             System_Collections_Generic_Dictionary_2_String_Int32_Binding_Enumerator_Binding.Register(app);
             System_Collections_Generic_KeyValuePair_2_String_Int32_Binding.Register(app);
+#endif
         }
 
         public static void Shutdown(ILRuntime.Runtime.Enviorment.AppDomain app)
