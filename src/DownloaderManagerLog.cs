@@ -1,0 +1,7 @@
+public class DownloaderManagerLog
+{
+    public void LogError(string message)
+    {
+        LogUtils.LogError(message);
+    }
+}

@@ -1,0 +1,4 @@
+public interface IManagerConstructor
+{
+    void Init(string methodName, bool editor);
+}
