@@ -101,12 +101,17 @@ public static class Game
     /// </summary>
     public static BaseLancherUI[] Launch(string serverUrl, bool keepData = false)
     {
+        Prepare(serverUrl, keepData);
+        return LauncherScene.Build(serverUrl + "policy/");
+    }
+
+    public static void Prepare(string serverUrl, bool keepData = false)
+    {
         Engine.Reset();
         if (!keepData) PathUtils.DirectoryDelete(PathUtils.PersistentDataPath, true);
         Directory.CreateDirectory(PathUtils.PersistentDataPath);
         File.WriteAllText(PathUtils.CombinePath(PathUtils.PersistentDataPath, "gameconfig.json"), "{\"updateUrl\": \"" + serverUrl + "version.json\"}");
         lock (mLogs) mLogs.Clear();
-        return LauncherScene.Build(serverUrl + "policy/");
     }
 
     public static void RunUntil(Func<bool> done)
