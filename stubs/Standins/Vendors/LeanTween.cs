@@ -1,13 +1,10 @@
 // Stand-in for LeanTween: init, and the editor-built tween component whose binding calls play and
-// buildAllTweensAgainNow. It animates nothing; it keeps what it was asked to do.
+// buildAllTweensAgainNow. It animates nothing; the component keeps what it was asked to do.
 
 public static class LeanTween
 {
-    public static int maxTweens { get; private set; }
-
     public static void init(int maxSimultaneousTweens)
     {
-        maxTweens = maxSimultaneousTweens;
     }
 }
 
