@@ -8,6 +8,7 @@ public class PolicyPanel : BaseLancherUI {
     [SerializeField]
     private string baseUrl = @"https://appd.example/unityresource_online/AIStudent/policy/";
     public Text mContentText;
+    private Coroutine mDownload;
     public enum Type
     {
         Private,
@@ -31,7 +32,11 @@ public class PolicyPanel : BaseLancherUI {
         }
         // The text is fetched on every Show. On error the content stays empty and only a log line
         // is written.
-        StartCoroutine(DownloadText(PathUtils.CombinePath(baseUrl,file), 
+        if (mDownload != null)
+        {
+            StopCoroutine(mDownload);
+        }
+        mDownload = StartCoroutine(DownloadText(PathUtils.CombinePath(baseUrl,file), 
         (text)=> {
             mContentText.text = text;
         },
@@ -42,7 +47,7 @@ public class PolicyPanel : BaseLancherUI {
 
     private IEnumerator DownloadText(string url,Action<string> succ,Action<string> onError)
     {
-        UnityWebRequest request = UnityWebRequest.Get(url);
+        using UnityWebRequest request = UnityWebRequest.Get(url);
         yield return request.SendWebRequest();
         //直接判断UnityWebRequest.Result状态会bug报错，暂时这样避免
         while (!request.isDone)

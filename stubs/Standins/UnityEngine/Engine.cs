@@ -75,6 +75,11 @@ namespace UnityEngine
             Step(routine);
         }
 
+        internal static void StopCoroutine(IEnumerator routine)
+        {
+            mCoroutines.Remove(routine);
+        }
+
         private static void Step(IEnumerator routine)
         {
             try

@@ -6,7 +6,7 @@ using System.Threading.Tasks;
 
 namespace UnityEngine.Networking
 {
-    public class UnityWebRequest
+    public class UnityWebRequest : IDisposable
     {
         private static readonly HttpClient mClient = new HttpClient();
         private readonly string mUrl;
@@ -54,6 +54,11 @@ namespace UnityEngine.Networking
                 mOperation.isDone = true;
             });
             return mOperation;
+        }
+
+        // Nothing native is held here; the shared client stays open.
+        public void Dispose()
+        {
         }
     }
 

@@ -48,9 +48,25 @@ namespace UnityEngine
         internal bool mAwoken;
         internal bool mStarted;
 
-        public void StartCoroutine(IEnumerator routine)
+        public Coroutine StartCoroutine(IEnumerator routine)
         {
             Engine.StartCoroutine(routine);
+            return new Coroutine(routine);
+        }
+
+        public void StopCoroutine(Coroutine routine)
+        {
+            Engine.StopCoroutine(routine.mRoutine);
+        }
+    }
+
+    public class Coroutine
+    {
+        internal readonly IEnumerator mRoutine;
+
+        internal Coroutine(IEnumerator routine)
+        {
+            mRoutine = routine;
         }
     }
 
