@@ -27,7 +27,7 @@ public class Lancher : MonoBehaviour
     /// counter.
     /// </summary>
     private const int mMaxRetryCount = 5;
-    private int mReryCount = 0;
+    private int mRetryCount = 0;
 
     [SerializeField]
     private BaseLancherUI[] mPanels;
@@ -57,7 +57,7 @@ public class Lancher : MonoBehaviour
 
         ShowUI<LoadingPanel>();
 
-        mReryCount = 0;
+        mRetryCount = 0;
     }
 
     private void Update()
@@ -65,7 +65,7 @@ public class Lancher : MonoBehaviour
         // A request starts only from Notyet, and ReqUpdate leaves that state at once, so one
         // request runs at a time.
         if (mUpdateStatus != UpdateStatus.Notyet) return;
-        if (mReryCount >= mMaxRetryCount) return;
+        if (mRetryCount >= mMaxRetryCount) return;
         ReqUpdate();
     }
 
@@ -73,7 +73,7 @@ public class Lancher : MonoBehaviour
     {
         ShowUI<LoadingPanel>();
         // The user gets another full set of five attempts after pressing retry.
-        mReryCount = 0;
+        mRetryCount = 0;
         mUpdateStatus = UpdateStatus.Notyet;
     }
 
@@ -244,15 +244,15 @@ public class Lancher : MonoBehaviour
         mUpdateStatus = UpdateStatus.Updated;
         RAssetMapLoader.Deserialize(MethodManager.GetResPath("resourceinfo"));
         MethodManager.Singleton.Init();
-        // t is never read. The line is kept for the Singleton access itself.
-        var t = SingletonMono<ClientApp>.Singleton;
+        // The first access creates the ClientApp, which starts the hotfix entry.
+        _ = SingletonMono<ClientApp>.Singleton;
     }
 
     private void OnUpdateFailed(string url)
     {
         // With a limit of 5, failures 1 to 4 reset to Notyet so Update asks again next frame. The
         // fifth failure shows the retry dialog.
-        if (++mReryCount < mMaxRetryCount)
+        if (++mRetryCount < mMaxRetryCount)
         {
             mUpdateStatus = UpdateStatus.Notyet;
             return;
@@ -271,7 +271,7 @@ public class Lancher : MonoBehaviour
     private void OnDownLoadFailed(string url)
     {
         //下载文件直接异常，不进行重试
-        mReryCount = mMaxRetryCount;
+        mRetryCount = mMaxRetryCount;
         OnUpdateFailed(url);
     }
 }
