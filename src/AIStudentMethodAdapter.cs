@@ -142,7 +142,7 @@ public class AIStudentMethodAdapter : DefaultMethodAdapter
                 ((System.Action<BestHTTP.WebSocket.WebSocket, System.Exception>)act)(websocket, ex);
             });
         });
-        // The error-description callback has the same string shape as the message callback at 90.
+        // The error-description callback has the same string shape as the message callback above.
         // Only the convertor type tells them apart.
         appDomain.DelegateManager.RegisterMethodDelegate<BestHTTP.WebSocket.WebSocket, System.String>();
         appDomain.DelegateManager.RegisterDelegateConvertor<BestHTTP.WebSocket.OnWebSocketErrorDescriptionDelegate>((act) =>
@@ -153,7 +153,7 @@ public class AIStudentMethodAdapter : DefaultMethodAdapter
             });
         });
         // One Action<string, uint, int> serves every Agora callback of channel name, uid and
-        // elapsed, including the rejoin handler at 146.
+        // elapsed, including the rejoin handler below.
         appDomain.DelegateManager.RegisterMethodDelegate<System.String, System.UInt32, System.Int32>();
         appDomain.DelegateManager.RegisterDelegateConvertor<agora_gaming_rtc.OnJoinChannelSuccessHandler>((act) =>
         {
@@ -242,13 +242,12 @@ public class AIStudentMethodAdapter : DefaultMethodAdapter
                 ((System.Action<System.Int32, System.String>)act)(warn, msg);
             });
         });
-        // The error handler reuses the (int, string) shape of the warning handler. The first
-        // lambda parameter is named warn, but here it carries the error code.
+        // The error handler reuses the (int, string) shape of the warning handler.
         appDomain.DelegateManager.RegisterDelegateConvertor<agora_gaming_rtc.OnSDKErrorHandler>((act) =>
         {
-            return new agora_gaming_rtc.OnSDKErrorHandler((warn, msg) =>
+            return new agora_gaming_rtc.OnSDKErrorHandler((err, msg) =>
             {
-                ((System.Action<System.Int32, System.String>)act)(warn, msg);
+                ((System.Action<System.Int32, System.String>)act)(err, msg);
             });
         });
         appDomain.DelegateManager.RegisterDelegateConvertor<agora_gaming_rtc.OnRtcStatsHandler>((act) =>
@@ -305,8 +304,8 @@ public class AIStudentMethodAdapter : DefaultMethodAdapter
         // The Agora stream-injected, audio-device-state and video-device-state callbacks and the
         // AliRTC track callbacks all use this (string, int, int) shape.
         appDomain.DelegateManager.RegisterMethodDelegate<System.String, System.Int32, System.Int32>();
-        // The video mute handler reuses the Action<uint, bool> shape registered for audio mute at
-        // 198.
+        // The video mute handler reuses the Action<uint, bool> shape registered for audio mute
+        // above.
         appDomain.DelegateManager.RegisterDelegateConvertor<agora_gaming_rtc.OnUserMuteVideoHandler>((act) =>
         {
             return new agora_gaming_rtc.OnUserMuteVideoHandler((uid, muted) =>
@@ -791,7 +790,7 @@ public class AIStudentMethodAdapter : DefaultMethodAdapter
                 ((System.Action<UnityEngine.Texture2D>)act)(extractedFrame);
             });
         });
-        // Registers Func<byte[], int, int> again, the same shape as at 266.
+        // Registers Func<byte[], int, int> again, the same shape as above.
         appDomain.DelegateManager.RegisterFunctionDelegate<System.Byte[], System.Int32, System.Int32>();
         // The AliRTC callbacks are nested delegate types of IAliRtcEngine and need their own
         // convertors, even where their shape matches an Agora handler.
@@ -814,7 +813,7 @@ public class AIStudentMethodAdapter : DefaultMethodAdapter
         appDomain.DelegateManager.RegisterDelegateConvertor<ali_unity_rtc.IAliRtcEngine.OnSubscribeNotifyHandler>((act) =>
         {
             // The subscribe callback passes video before audio, while the track-available and
-            // subscribe-changed callbacks at 771 and 778 pass audio before video. All three use
+            // subscribe-changed callbacks below pass audio before video. All three use
             // the same Action<string, int, int>, so argument order is not checked by type.
             return new ali_unity_rtc.IAliRtcEngine.OnSubscribeNotifyHandler((userId, videoTrack, audioTrack) =>
             {
